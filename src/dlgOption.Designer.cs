@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace ScreenCap
 {
-	partial class dlgOption
+	partial class dlgOption : Form
 	{
 		/// <summary>
 		/// 必要なデザイナー変数です。

@@ -204,7 +204,9 @@ namespace ScreenCap {
     //ズームの描画
     b = new Bitmap(64, 64);
     g2 = Graphics.FromImage(b);
-    g2.CopyFromScreen(new Point(ptMouse.X - 32, ptMouse.Y - 32), new Point(0, 0), new Size(64, 64));
+    //画面の外は写さない(X11では画面外の取り込みが失敗する)
+    Rectangle rcZoom = Rectangle.Intersect(new Rectangle(ptMouse.X - 32, ptMouse.Y - 32, 64, 64), rc);
+    g2.CopyFromScreen(rcZoom.Location, new Point(rcZoom.X - ptMouse.X + 32, rcZoom.Y - ptMouse.Y + 32), rcZoom.Size);
     g2.Dispose();
     g.DrawImage(b, (float)target.X, (float)target.Y, 256f, 256f);
     b.Dispose();
