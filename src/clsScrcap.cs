@@ -174,9 +174,11 @@ namespace ScreenCap
             }
 
             // The clipboard gets the stamped image, since the eyecatch is drawn before this point.
+            // It gets a copy, since bmCapture is disposed below and Mono's clipboard keeps the image
+            // it is given.
             if (m_defaultsettings.CopyColipboard == true)
             {
-                Clipboard.SetImage(bmCapture);
+                Clipboard.SetImage(new System.Drawing.Bitmap(bmCapture));
             }
 
             string strPath;
