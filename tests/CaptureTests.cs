@@ -63,24 +63,26 @@ public class CaptureTests : IDisposable
         };
     }
 
-    // Runs each step in turn, from a timer, on the open form that it takes; a failing step closes
-    // its form and fails the test.
+    // Runs each step in turn, from a timer, on the open form that it takes. A failing step, or a
+    // form left open when the steps are done, is closed and fails the test.
     void WhenOpen(params Func<Form, bool>[] steps)
     {
         int next = 0;
+        m_timer?.Dispose();
         m_timer = new Timer { Interval = 100 };
         m_timer.Tick += (s, e) =>
         {
             foreach (Form form in Application.OpenForms)
             {
-                if (!form.Visible || next == steps.Length) continue;
+                if (!form.Visible) continue;
                 try
                 {
+                    if (next == steps.Length) throw new InvalidOperationException(form.Name + " is open after the last step");
                     if (steps[next](form)) next++;
                 }
                 catch (Exception ex)
                 {
-                    m_failure = ex;
+                    m_failure = m_failure ?? ex;
                     next = steps.Length;
                     form.Close();
                 }
@@ -343,11 +345,20 @@ public class CaptureTests : IDisposable
     [Theory]
     [InlineData(0, "Black")]
     [InlineData(1, "White")]
-    public void BackgroundSettingPicksTheOverlayColour(int setting, string colour)
+    public void OverlayTakesTheChosenBackgroundAndPaintsAtTheScreenEdge(int setting, string colour)
     {
         m_store.SetInt("BGCOLOR", setting);
         Color back = Color.Empty;
-        WhenOpen(On<frmMain>(f => { back = f.BackColor; Raise(f, "OnKeyUp", new KeyEventArgs(Keys.Escape)); }));
+        WhenOpen(On<frmMain>(f =>
+        {
+            back = f.BackColor;
+            // Paints with the cursor in the screen's corner, where the zoom reaches off the screen.
+            Raise(f, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 0, 0, 0));
+            using (var canvas = new Bitmap(64, 64))
+            using (var g = Graphics.FromImage(canvas))
+                Raise(f, "OnPaint", new PaintEventArgs(g, f.ClientRectangle));
+            Raise(f, "OnKeyUp", new KeyEventArgs(Keys.Escape));
+        }));
         string content = "";
 
         m_plugin.CreateContent(m_editor, ref content);
