@@ -99,9 +99,10 @@ public class CaptureTests : IDisposable
         Raise(overlay, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, x2, y2, 0));
     }
 
-    string Capture(int x1, int y1, int x2, int y2)
+    // Drags on the overlay, then hands it to seen, if given, before it is gone.
+    string Capture(int x1, int y1, int x2, int y2, Action<frmMain> seen = null)
     {
-        WhenOpen(On<frmMain>(f => Drag(f, x1, y1, x2, y2)));
+        WhenOpen(On<frmMain>(f => { Drag(f, x1, y1, x2, y2); seen?.Invoke(f); }));
         string content = "";
         Assert.Equal(DialogResult.OK, m_plugin.CreateContent(m_editor, ref content));
         return content;
@@ -134,10 +135,8 @@ public class CaptureTests : IDisposable
         m_store.SetInt("SNAPVAR", 10);
         Point start = Point.Empty;
         Size size = Size.Empty;
-        WhenOpen(On<frmMain>(f => { Drag(f, 255, 139, 100, 100); start = f.StartPoint; size = f.ShotSize; }));
-        string content = "";
 
-        Assert.Equal(DialogResult.OK, m_plugin.CreateContent(m_editor, ref content));
+        Capture(255, 139, 100, 100, f => { start = f.StartPoint; size = f.ShotSize; });
 
         Assert.Equal(new Point(105, 109), start);
         Assert.Equal(new Size(150, 30), size);
@@ -324,9 +323,7 @@ public class CaptureTests : IDisposable
         Assert.Equal("True,True,True,1,1,0,True,False,sc,False,3", shown);
         Assert.Equal("10,10,True,True,False", changed);
         Color back = Color.Empty;
-        WhenOpen(On<frmMain>(f => { back = f.BackColor; Drag(f, 100, 100, 255, 139); }));
-        string content = "";
-        Assert.Equal(DialogResult.OK, m_plugin.CreateContent(m_editor, ref content));
+        Capture(100, 100, 255, 139, f => back = f.BackColor);
         Assert.Equal(Color.White, back);
         string file = Assert.Single(Directory.GetFiles(m_folder));
         Assert.Matches(@"^shot\d{14}\.gif$", Path.GetFileName(file));
