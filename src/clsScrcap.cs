@@ -48,9 +48,11 @@ namespace ScreenCap
 
         public override DialogResult CreateContent(IWin32Window dialogOwner, ref string content)
         {
-            // The editor window is hidden before capture so it does not appear in the shot; every
-            // return path shows it again with SW_SHOWNOACTIVATE.
+            // The editor window is hidden before capture so it does not appear in the shot; the
+            // finally below shows it again with SW_SHOWNOACTIVATE on every path, a throw included.
             ShowWindow(dialogOwner.Handle, 0);
+            try
+            {
 
             DialogResult dlgAns;
             frmMain dlgMain;
@@ -72,7 +74,7 @@ namespace ScreenCap
                 // back to the editor unchanged.
                 if (dlgAns != DialogResult.OK)
                 {
-                    ShowWindow(dialogOwner.Handle, (int)CmdShow.SW_SHOWNOACTIVATE);
+                    dlgMain.Dispose();
                     return dlgAns;
                 }
 
@@ -168,8 +170,13 @@ namespace ScreenCap
                 dlgConfirm.m_settings = m_defaultsettings;
                 dlgConfirm.m_bmCapture = bmCapture;
                 DialogResult dlgConfirmAns = dlgConfirm.ShowDialog();
+                dlgConfirm.Dispose();
 
                 if (dlgConfirmAns == DialogResult.OK) break;
+
+                gs.Dispose();
+                bmCapture.Dispose();
+                dlgMain.Dispose();
 
             }
 
@@ -229,8 +236,12 @@ namespace ScreenCap
 
             content = String.Format("<img src = \"file://{0}\" width = \"{1}\" height = \"{2}\" >", strPath, sz.Width, sz.Height);
 
-            ShowWindow(dialogOwner.Handle, (int)CmdShow.SW_SHOWNOACTIVATE);
             return dlgAns;
+            }
+            finally
+            {
+                ShowWindow(dialogOwner.Handle, (int)CmdShow.SW_SHOWNOACTIVATE);
+            }
         }
 
         public override void EditOptions(IWin32Window dialogOwner)
@@ -243,6 +254,7 @@ namespace ScreenCap
             opt = new clsOptions(Options);
             dlg = new dlgOption(opt);
             dlg.ShowDialog();
+            dlg.Dispose();
         }	
 
     }

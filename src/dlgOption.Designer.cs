@@ -583,7 +583,7 @@ namespace ScreenCap
 			// openFileDialog
 			// 
 			this.openFileDialog.DefaultExt = "png";
-			this.openFileDialog.Filter = "PNGファイル|*.png|GIFファイル|*.gif|JPEGファイル|*.jpeg|BMPファイル|*.bmp|すべてのファイル|*.*";
+			this.openFileDialog.Filter = "PNGファイル|*.png|GIFファイル|*.gif|JPEGファイル|*.jpeg;*.jpg|BMPファイル|*.bmp|すべてのファイル|*.*";
 			this.openFileDialog.Title = "アイキャッチ画像ファイルを指定してください";
 			// 
 			// dlgOption
@@ -684,6 +684,7 @@ namespace ScreenCap
             tbFileHeadname.Text = m_settings.FileHeadname;
             cbSaveDesktop.Checked = m_settings.SaveDesktop;
             cbEyecatch.Checked = m_settings.Eyecatch;
+            gbEyecatch.Enabled = cbEyecatch.Checked;
             tbEyecatchFile.Text = m_settings.EyecatchFile;
             cbEyecatchPos.SelectedIndex = m_settings.EyecatchPosition;
         }

@@ -69,9 +69,11 @@ namespace ScreenCap
         private void btnOption_Click(object sender, EventArgs e)
         {
             // Options changed here take effect for this capture's save and clipboard steps, but
-            // the eyecatch was already stamped.
+            // the eyecatch was already stamped. The info text is rebuilt from them.
             dlgOption dlg = new dlgOption(m_settings);
             dlg.ShowDialog();
+            dlg.Dispose();
+            frmConfirm_Load(sender, e);
         }
 
         private void pbConfirm_Click(object sender, EventArgs e)

@@ -214,13 +214,18 @@ namespace ScreenCap {
    //ロゴ表示
    if(bViewLogo) {
     assm = Assembly.GetExecutingAssembly();
-    cBmp = new Bitmap(assm.GetManifestResourceStream("ScreenCap.logo.png"));
+    System.IO.Stream stLogo = assm.GetManifestResourceStream("ScreenCap.logo.png");
+    cBmp = new Bitmap(stLogo);
     g.DrawImage(cBmp, 64, passScreenHeight - 256 - 64);
+    cBmp.Dispose();
+    stLogo.Dispose();
+    font = new Font(FontFamily.GenericSerif, 20, FontStyle.Bold);
     g.DrawString("ESCキーで取消、Live Writerに戻ります",
-    new Font(FontFamily.GenericSerif, 20, FontStyle.Bold),
+    font,
     brush,
     64,
     64);
+    font.Dispose();
    }
    pen.Dispose();
    pen2.Dispose();

@@ -159,6 +159,19 @@ public class CaptureTests : IDisposable
     }
 
     [Fact]
+    public void FailedCaptureStillShowsTheEditorAgain()
+    {
+        // A flat drag passes the size check, but a bitmap with no height can't be made.
+        WhenOpen(On<frmMain>(f => Drag(f, 100, 100, 200, 100)));
+        string content = "";
+
+        Assert.ThrowsAny<ArgumentException>(() => m_plugin.CreateContent(m_editor, ref content));
+
+        // The User32 stand-in answers whether the window was visible before this call.
+        Assert.True(clsScrcap.ShowWindow(m_editor.Handle, (int)clsScrcap.CmdShow.SW_SHOWNOACTIVATE));
+    }
+
+    [Fact]
     public void ConfirmWindowReviewsTheCaptureAndRetakesUntilConfirmed()
     {
         m_store.SetBoolean("CONFIRMWIN", true);
