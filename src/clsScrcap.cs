@@ -50,7 +50,7 @@ namespace ScreenCap
         {
             // The editor window is hidden before capture so it does not appear in the shot; the
             // finally below shows it again with SW_SHOWNOACTIVATE on every path, a throw included.
-            ShowWindow(dialogOwner.Handle, 0);
+            ShowWindow(dialogOwner.Handle, (int)CmdShow.SW_HIDE);
             try
             {
 
@@ -96,7 +96,7 @@ namespace ScreenCap
 
                 // Copies the screen area starting at the chosen top-left point into the bitmap
                 // origin.
-                gs.CopyFromScreen(new System.Drawing.Point(pt.X, pt.Y), new System.Drawing.Point(0, 0), new System.Drawing.Size(sz.Width, sz.Height));
+                gs.CopyFromScreen(pt, new System.Drawing.Point(0, 0), sz);
 
                 //EyeCatch
 
