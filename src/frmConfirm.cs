@@ -22,8 +22,7 @@ namespace ScreenCap
             // this dialog closes.
             pbConfirm.Image = m_bmCapture;
 
-            // The third format argument is unused by the format string.
-            string strMsg = String.Format("キャプチャサイズは、{0} x {1} です" + strCRLF, m_bmCapture.Width, m_bmCapture.Height, m_bmCapture);
+            string strMsg = String.Format("キャプチャサイズは、{0} x {1} です" + strCRLF, m_bmCapture.Width, m_bmCapture.Height);
             if (m_settings.SaveDesktop == true)
                 strMsg += "デスクトップへファイル保存します" + strCRLF;
             else
