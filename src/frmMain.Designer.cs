@@ -57,13 +57,13 @@ namespace ScreenCap {
   }
 
   private void tmOpacity_Tick(object sender, EventArgs e) {
-   double dData;
-   dData = this.Opacity;
-   if(dData >= 0.4) {
+   double dOpacity;
+   dOpacity = this.Opacity;
+   if(dOpacity >= 0.4) {
     this.Opacity = 0.4;
    } else {
-    dData += 0.02;
-    this.Opacity = dData;
+    dOpacity += 0.02;
+    this.Opacity = dOpacity;
    }
    this.iLogoViewCnt--;
    if(this.iLogoViewCnt < 0) {
@@ -107,27 +107,27 @@ namespace ScreenCap {
   }
 
   private void frmMain_MouseMove(object sender, MouseEventArgs e) {
-   int m;
-   int n;
-   int snap1;
-   int snap2;
+   int distX;
+   int distY;
+   int snapHor;
+   int snapVar;
    if(bFinished) return;
    ptMouse.X = e.X;
    ptMouse.Y = e.Y;
    if(this.bStartTarget == true) {
-    m = Math.Abs(ptMouse.X - m_ptStart.X);
-    n = Math.Abs(ptMouse.Y - m_ptStart.Y);
-    snap1 = this.m_settings.SnapHor;
-    snap2 = this.m_settings.SnapVar;
+    distX = Math.Abs(ptMouse.X - m_ptStart.X);
+    distY = Math.Abs(ptMouse.Y - m_ptStart.Y);
+    snapHor = this.m_settings.SnapHor;
+    snapVar = this.m_settings.SnapVar;
     if(ptMouse.X >= m_ptStart.X) {
-     ptMouse.X = m_ptStart.X + (m / snap1) * snap1;
+     ptMouse.X = m_ptStart.X + (distX / snapHor) * snapHor;
     } else {
-     ptMouse.X = m_ptStart.X - (m / snap1) * snap1;
+     ptMouse.X = m_ptStart.X - (distX / snapHor) * snapHor;
     }
     if(ptMouse.Y >= m_ptStart.Y) {
-     ptMouse.Y = m_ptStart.Y + (n / snap2) * snap2;
+     ptMouse.Y = m_ptStart.Y + (distY / snapVar) * snapVar;
     } else {
-     ptMouse.Y = m_ptStart.Y - (n / snap2) * snap2;
+     ptMouse.Y = m_ptStart.Y - (distY / snapVar) * snapVar;
     }
    }
    rcCapture.Width = ptMouse.X - rcCapture.X;
@@ -138,8 +138,8 @@ namespace ScreenCap {
   private void frmMain_Paint(object sender, PaintEventArgs e) {
    Graphics g = e.Graphics;
    Rectangle rc = Screen.PrimaryScreen.Bounds;
-   int passScreenWidth = rc.Width;
-   int passScreenHeight = Screen.PrimaryScreen.Bounds.Height;
+   int screenWidth = rc.Width;
+   int screenHeight = rc.Height;
    string s;
    Color color;
    Brush brush;
@@ -149,10 +149,10 @@ namespace ScreenCap {
    int w;
    int h;
    Point target;
-   Bitmap b;
-   Graphics g2;
+   Bitmap bmZoom;
+   Graphics gZoom;
    Assembly assm;
-   Bitmap cBmp;
+   Bitmap bmLogo;
    s = string.Empty;
    g.TextRenderingHint = TextRenderingHint.ClearTypeGridFit;   //TextRenderingHintを設定
    g.InterpolationMode = InterpolationMode.NearestNeighbor;
@@ -175,12 +175,12 @@ namespace ScreenCap {
    pen2 = new Pen(color, 2);
    pen2.DashStyle = DashStyle.Dash;
    //スクリーン上のカーソル位置を描画
-   g.DrawLine(pen, 0, ptMouse.Y, passScreenWidth, ptMouse.Y);
-   g.DrawLine(pen, ptMouse.X, 0, ptMouse.X, passScreenHeight);
+   g.DrawLine(pen, 0, ptMouse.Y, screenWidth, ptMouse.Y);
+   g.DrawLine(pen, ptMouse.X, 0, ptMouse.X, screenHeight);
 
    if(bStartTarget) {
-    g.DrawLine(pen2, 0, m_ptStart.Y, passScreenWidth, m_ptStart.Y);
-    g.DrawLine(pen2, m_ptStart.X, 0, m_ptStart.X, passScreenHeight);
+    g.DrawLine(pen2, 0, m_ptStart.Y, screenWidth, m_ptStart.Y);
+    g.DrawLine(pen2, m_ptStart.X, 0, m_ptStart.X, screenHeight);
    }
    if(!bStartTarget) {
     s = s + string.Format("X:{0} Y:{1}", ptMouse.X, ptMouse.Y);
@@ -195,29 +195,29 @@ namespace ScreenCap {
    if(m_settings.Zoom) {
     target = new Point(ptMouse.X + 32, ptMouse.Y + 64);
     //スクリーンのはしに行ったら、座標を反転(下にはみでる場合は反対側に移動させたい)
-    if(ptMouse.X > (passScreenWidth - 256 - 64)) {
+    if(ptMouse.X > (screenWidth - 256 - 64)) {
      target.X = ptMouse.X - 256 - 64;
     }
-    if(ptMouse.Y > (passScreenHeight - 256 - 64)) {
+    if(ptMouse.Y > (screenHeight - 256 - 64)) {
      target.Y = ptMouse.Y - 256 - 64;
     }
     //ズームの描画
-    b = new Bitmap(64, 64);
-    g2 = Graphics.FromImage(b);
+    bmZoom = new Bitmap(64, 64);
+    gZoom = Graphics.FromImage(bmZoom);
     //画面の外は写さない(X11では画面外の取り込みが失敗する)
     Rectangle rcZoom = Rectangle.Intersect(new Rectangle(ptMouse.X - 32, ptMouse.Y - 32, 64, 64), rc);
-    g2.CopyFromScreen(rcZoom.Location, new Point(rcZoom.X - ptMouse.X + 32, rcZoom.Y - ptMouse.Y + 32), rcZoom.Size);
-    g2.Dispose();
-    g.DrawImage(b, (float)target.X, (float)target.Y, 256f, 256f);
-    b.Dispose();
+    gZoom.CopyFromScreen(rcZoom.Location, new Point(rcZoom.X - ptMouse.X + 32, rcZoom.Y - ptMouse.Y + 32), rcZoom.Size);
+    gZoom.Dispose();
+    g.DrawImage(bmZoom, target.X, target.Y, 256f, 256f);
+    bmZoom.Dispose();
    }
    //ロゴ表示
    if(bViewLogo) {
     assm = Assembly.GetExecutingAssembly();
     System.IO.Stream stLogo = assm.GetManifestResourceStream("ScreenCap.logo.png");
-    cBmp = new Bitmap(stLogo);
-    g.DrawImage(cBmp, 64, passScreenHeight - 256 - 64);
-    cBmp.Dispose();
+    bmLogo = new Bitmap(stLogo);
+    g.DrawImage(bmLogo, 64, screenHeight - 256 - 64);
+    bmLogo.Dispose();
     stLogo.Dispose();
     font = new Font(FontFamily.GenericSerif, 20, FontStyle.Bold);
     g.DrawString("ESCキーで取消、Live Writerに戻ります",
